@@ -155,7 +155,8 @@ namespace prjPharmacyCash
 			// empty text closes the form. Any other text keeps focus in the box.
 			if(txtPassword.Text=="ADMIN_PASSWORD_PLACEHOLDER" || txtPassword.Text=="")
 			{
-				this.Close();
+				// Closing validates the children again, so the close waits until this validation ends.
+				this.BeginInvoke(new MethodInvoker(this.Close));
 			}
 			else
 			{

@@ -301,14 +301,14 @@ namespace  prjPharmacyCash
           
 
 			DataSet myds = new DataSet("Recordset");
-			OleDbDataAdapter OleDbDataAdapter1 = new OleDbDataAdapter();  
+			System.Data.SqlClient.SqlDataAdapter SqlDataAdapter1 = new System.Data.SqlClient.SqlDataAdapter(strQuery, clsConnect.SQLConnection);
 	
-			OleDbDataAdapter1.Fill(myds, rstADODB, "SearchCode");
+			SqlDataAdapter1.Fill(myds, "SearchCode");
 
 			dgSearch.DataSource = myds;
 			dgSearch.DataMember = "SearchCode";
 
-			OleDbDataAdapter1.Dispose();
+			SqlDataAdapter1.Dispose();
 			cnnADODB.Close();  
 		}
 
