@@ -36,7 +36,7 @@ namespace prjPharmacyCash.Tests
                 Assert.Equal(new[] { "Invalid quantity." }, ui.Messages);
                 Assert.Equal("0.00", Label(form, "lblAmount8"));
                 Assert.Equal("3,000.00", Label(form, "lblTotalCash"));
-                form.Close();
+                form.Dispose();
             });
         }
     }
