@@ -64,7 +64,7 @@ namespace AxMSHierarchicalFlexGridLib
                         column.HeaderText = title.Trim();
                         column.DefaultCellStyle.Alignment = align;
                         column.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        column.Width = TextRenderer.MeasureText(title, grid.Font).Width + 8;
+                        column.Width = TextRenderer.MeasureText(new string('0', title.Length), grid.Font).Width + 8;
                     }
                     grid.Columns[0].DefaultCellStyle.BackColor = SystemColors.Control;
                 });
@@ -146,7 +146,8 @@ namespace AxMSHierarchicalFlexGridLib
         private void grid_CurrentCellChanged(object sender, EventArgs e)
         {
             DataGridViewCell cell = grid.CurrentCell;
-            if (codeChanges > 0 || cell == null || (cell.RowIndex + 1 == row && cell.ColumnIndex == col))
+            // Only the user's moves: the grid has focus and the change is not the program's.
+            if (codeChanges > 0 || !grid.Focused || cell == null || (cell.RowIndex + 1 == row && cell.ColumnIndex == col))
                 return;
             row = cell.RowIndex + 1;
             col = cell.ColumnIndex;

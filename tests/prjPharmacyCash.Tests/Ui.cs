@@ -134,6 +134,15 @@ namespace prjPharmacyCash.Tests
             Xunit.Assert.True(clsConnect.isConnected(settings["Server"], settings["ServerUser"], settings["ServerPassword"], settings["Database"]));
         }
 
+        /// <summary>Logs in as the start does.</summary>
+        public static void LogIn(string user, string password)
+        {
+            Connect();
+            Xunit.Assert.True(clsConnect.isValidUser(user, password, "PC", true));
+            Globals.pstrLocationID = System.Configuration.ConfigurationManager.AppSettings["LocationID"];
+            clsCashInfo.ReportDate = clsCashInfo.GetLastReportDate();
+        }
+
         public static object Scalar(string sql, params object[] values)
         {
             using (SqlConnection connection = new SqlConnection(clsConnect.SQLConnection))
