@@ -702,9 +702,13 @@ namespace prjPharmacyCash
 				    ret = MessageBox.Show("Do you want to cancel?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				    if (ret == DialogResult.Yes) 
 				    {
+					    int intRow = grdDrugList.Row;
 					    CancelTransDetails(strRefnum);
-					    // The click handler reruns afterwards so the buttons and details reflect
-					    // the new status of the same row.
+					    // The list is reloaded and the click handler reruns on the same row, so the
+					    // row, the buttons and the details reflect the invoice's new status.
+					    LoadReturnHeader(dtPicker.Value.ToShortDateString());
+					    InitializedGrid();
+					    grdDrugList.Row = intRow;
 					    grdDrugList_ClickEvent(sender, e);
 					    grdDrugList.Focus();
 				    }

@@ -20,11 +20,6 @@ namespace prjPharmacyCash.Tests
                 if (item.Text == text) item.PerformClick();
         }
 
-        private static string Viewer(frmReportViewer form)
-        {
-            return Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(form, "crViewer").Text;
-        }
-
         [Fact]
         public void LogInOpensTheMainWindow()
         {
@@ -53,7 +48,7 @@ namespace prjPharmacyCash.Tests
             Ui.Run(ui =>
             {
                 ui.On<frmMain>(f => ClickReport(f, "Daily Transaction Summary per User"))
-                  .On<frmReportViewer>(f => { shown = Viewer(f); f.Close(); })
+                  .On<frmReportViewer>(f => { shown = ui.Report(f); f.Close(); })
                   .On<frmMain>(f => f.Close());
                 new frmMain().ShowDialog();
             });
@@ -82,7 +77,7 @@ namespace prjPharmacyCash.Tests
                       Ui.Get<DateTimePicker>(f, "dtto").Value = new DateTime(2026, 11, 28);
                       Ui.Get<Button>(f, "cmdOK").PerformClick();
                   })
-                  .On<frmReportViewer>(f => { viewers++; shown = Viewer(f); f.Close(); })
+                  .On<frmReportViewer>(f => { viewers++; shown = ui.Report(f); f.Close(); })
                   .On<frmMain>(f => f.Close());
                 new frmMain().ShowDialog();
             });
@@ -105,7 +100,7 @@ namespace prjPharmacyCash.Tests
                 {
                     ui.On<frmReportViewer>(f =>
                     {
-                        shown = Viewer(f);
+                        shown = ui.Report(f);
                         Ui.Get<MenuItem>(f, "menuPrint").PerformClick();
                         f.Close();
                     });

@@ -112,6 +112,14 @@ namespace prjPharmacyCash.Tests
             timer.Dispose();
         }
 
+        /// <summary>The report text a viewer shows, once it has built it on activation.</summary>
+        public string Report(frmReportViewer viewer)
+        {
+            CrystalDecisions.Windows.Forms.CrystalReportViewer text = Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(viewer, "crViewer");
+            WaitUntil(() => text.Text != "");
+            return text.Text;
+        }
+
         /// <summary>A private field of a form, such as one of its controls.</summary>
         public static T Get<T>(object owner, string name)
         {
