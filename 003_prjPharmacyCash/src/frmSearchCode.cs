@@ -210,6 +210,7 @@ namespace  prjPharmacyCash
 			this.linkSearch.TabIndex = 1;
 			this.linkSearch.TabStop = true;
 			this.linkSearch.Text = "&Search";
+			this.linkSearch.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSearch_LinkClicked);
 			// 
 			// pictureBox4
 			// 
