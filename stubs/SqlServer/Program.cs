@@ -56,7 +56,7 @@ namespace SqlServer
                     {
                         case 0x12: Send(PreLoginReply()); break;
                         case 0x10: if (!Login(message)) return; break;
-                        case 0x01: Execute(Encoding.Unicode.GetString(message, SkipHeaders(message), message.Length - SkipHeaders(message)), new List<NpgsqlParameter>(), false); break;
+                        case 0x01: Batch(message); break;
                         case 0x03: Rpc(message); break;
                         case 0x06: Send(Done(0xFD, 0x20, 0, 0)); break;
                         default: Send(Concat(Error("Unsupported request type " + type), Done(0xFD, 0x02, 0, 0))); break;
@@ -210,6 +210,12 @@ namespace SqlServer
         private static int SkipHeaders(byte[] message)
         {
             return BitConverter.ToInt32(message, 0);
+        }
+
+        private void Batch(byte[] message)
+        {
+            int start = SkipHeaders(message);
+            Execute(Encoding.Unicode.GetString(message, start, message.Length - start), new List<NpgsqlParameter>(), false);
         }
 
         private void Rpc(byte[] message)

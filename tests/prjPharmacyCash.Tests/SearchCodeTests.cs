@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,11 +58,16 @@ namespace prjPharmacyCash.Tests
         {
             Db.Connect();
             string seen = "";
+            Action<frmSearchCode, string> note = (f, menu) =>
+            {
+                seen += Ui.Get<Label>(f, "lblTitle").Text + ": " + Heading(f) + ": " + Listed(f) + "\n";
+                Ui.Get<MenuItem>(f, menu).PerformClick();
+            };
             Ui.Run(ui =>
             {
-                ui.On<frmSearchCode>(f => { seen += Ui.Get<Label>(f, "lblTitle").Text + ": " + Heading(f) + ": " + Listed(f) + "\n"; Ui.Get<MenuItem>(f, "menuSelect").PerformClick(); })
-                  .On<frmSearchCode>(f => { seen += Ui.Get<Label>(f, "lblTitle").Text + ": " + Heading(f) + ": " + Listed(f) + "\n"; Ui.Get<MenuItem>(f, "menuSelect").PerformClick(); })
-                  .On<frmSearchCode>(f => { seen += Ui.Get<Label>(f, "lblTitle").Text + ": " + Heading(f) + ": " + Listed(f) + "\n"; Ui.Get<MenuItem>(f, "menuCancel").PerformClick(); });
+                ui.On<frmSearchCode>(f => note(f, "menuSelect"))
+                  .On<frmSearchCode>(f => note(f, "menuSelect"))
+                  .On<frmSearchCode>(f => note(f, "menuCancel"));
                 Assert.True(clsCodeSearch.CodeSearch(clsCodeSearch.SearchType.CoPatient, "REYES"));
                 Assert.Equal("P0002", clsCodeSearch.Code);
                 Assert.True(clsCodeSearch.CodeSearch(clsCodeSearch.SearchType.CoDoctor, "GARCIA"));

@@ -61,13 +61,6 @@ namespace prjPharmacyCash.Tests
 
         public bool Done { get { return steps.Count == 0; } }
 
-        /// <summary>Shows the form and waits, pumping messages, until the script has no steps left.</summary>
-        public void ShowUntilDone(Form form)
-        {
-            form.Show();
-            WaitUntil(() => Done);
-        }
-
         public void WaitUntil(Func<bool> condition)
         {
             while (!condition())
