@@ -155,8 +155,10 @@ namespace prjPharmacyCash
 			// empty text closes the form. Any other text keeps focus in the box.
 			if(txtPassword.Text=="ADMIN_PASSWORD_PLACEHOLDER" || txtPassword.Text=="")
 			{
-				// Closing validates the children again, so the close waits until this validation ends.
-				this.BeginInvoke(new MethodInvoker(this.Close));
+				// Closing validates the children again: the close waits until this validation ends,
+				// and is asked for once, while the form is still shown.
+				if(this.Visible)
+					this.BeginInvoke(new MethodInvoker(this.Close));
 			}
 			else
 			{

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -5,16 +6,19 @@ namespace prjPharmacyCash.Tests
 {
     public class AdminPasswordTests
     {
-        /// <summary>Types the password and presses Enter, which moves focus to OK.</summary>
-        private static frmAdminPassword Enter(Ui ui, string password)
+        /// <summary>Shows the dialog as a caller does; once it is shown, types the password and presses Enter, which moves focus to OK.</summary>
+        private static frmAdminPassword Enter(Ui ui, string password, Action<frmAdminPassword> then = null)
         {
             frmAdminPassword form = new frmAdminPassword();
-            form.Show();
-            TextBox text = Ui.Get<TextBox>(form, "txtPassword");
-            text.Focus();
-            text.Text = password;
-            Ui.Call(form, "txtPassword_KeyDown_1", text, new KeyEventArgs(Keys.Enter));
-            ui.WaitUntil(() => true);
+            ui.On<frmAdminPassword>(f =>
+            {
+                TextBox text = Ui.Get<TextBox>(f, "txtPassword");
+                text.Focus();
+                text.Text = password;
+                SendKeys.Send("{ENTER}");
+            });
+            if (then != null) ui.On(then);
+            form.ShowDialog();
             return form;
         }
 
@@ -24,7 +28,7 @@ namespace prjPharmacyCash.Tests
             Ui.Run(ui =>
             {
                 frmAdminPassword form = Enter(ui, "ADMIN_PASSWORD_PLACEHOLDER");
-                Assert.False(form.Visible);
+                Assert.True(ui.Done);
                 Assert.True(form.OkUser);
                 Assert.Empty(ui.Messages);
             });
@@ -35,12 +39,15 @@ namespace prjPharmacyCash.Tests
         {
             Ui.Run(ui =>
             {
-                frmAdminPassword form = Enter(ui, "wrong");
-                Assert.Equal(new[] { "Invalid Password!" }, ui.Messages);
-                Assert.True(form.Visible);
+                frmAdminPassword form = Enter(ui, "wrong", f =>
+                {
+                    Assert.Equal(new[] { "Invalid Password!" }, ui.Messages);
+                    Assert.True(f.Visible);
+                    Assert.False(f.OkUser);
+                    Ui.Get<Button>(f, "cmdCancel").PerformClick();
+                });
+                Assert.True(ui.Done);
                 Assert.False(form.OkUser);
-                Ui.Get<Button>(form, "cmdCancel").PerformClick();
-                Assert.False(form.Visible);
             });
         }
 
@@ -50,7 +57,7 @@ namespace prjPharmacyCash.Tests
             Ui.Run(ui =>
             {
                 frmAdminPassword form = Enter(ui, "");
-                Assert.False(form.Visible);
+                Assert.True(ui.Done);
                 Assert.False(form.OkUser);
             });
         }
