@@ -1,6 +1,7 @@
 // Working replacement of the MSHFlexGrid ActiveX control, which cannot run here (no COM, and
 // Mono's AxHost throws once shown): a DataGridView shows the cells. Row 0 is the header row and
-// column 0 a fixed column, as in the control. Only the members the program calls.
+// column 0 the fixed column, drawn as the row headers so that it stays in view when the grid
+// scrolls, as in the control. Only the members the program calls.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,7 +11,7 @@ namespace AxMSHierarchicalFlexGridLib
 {
     public class AxMSHFlexGrid : UserControl, ISupportInitialize
     {
-        private readonly DataGridView grid = new DataGridView();
+        private readonly Cells grid = new Cells();
         private int row;
         private int col;
         private int codeChanges;
@@ -28,7 +29,6 @@ namespace AxMSHierarchicalFlexGridLib
         {
             grid.Dock = DockStyle.Fill;
             grid.ReadOnly = true;
-            grid.RowHeadersVisible = false;
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
             grid.AllowUserToResizeRows = false;
@@ -38,7 +38,7 @@ namespace AxMSHierarchicalFlexGridLib
             grid.CurrentCellChanged += grid_CurrentCellChanged;
             grid.CellClick += grid_CellClick;
             Controls.Add(grid);
-            ByCode(() => { grid.ColumnCount = 2; grid.RowCount = 1; });
+            ByCode(() => { grid.ColumnCount = 1; grid.RowCount = 1; });
         }
 
         public void BeginInit() { }
@@ -52,21 +52,28 @@ namespace AxMSHierarchicalFlexGridLib
                 string[] titles = value.Split('|');
                 ByCode(() =>
                 {
-                    grid.ColumnCount = titles.Length;
+                    grid.ColumnCount = titles.Length - 1;
                     for (int i = 0; i < titles.Length; i++)
                     {
-                        DataGridViewColumn column = grid.Columns[i];
                         string title = titles[i];
                         DataGridViewContentAlignment align = DataGridViewContentAlignment.MiddleLeft;
                         if (title.StartsWith(">")) align = DataGridViewContentAlignment.MiddleRight;
                         if (title.StartsWith("^")) align = DataGridViewContentAlignment.MiddleCenter;
                         if (title.Length > 0 && "<>^".IndexOf(title[0]) >= 0) title = title.Substring(1);
+                        int width = TextRenderer.MeasureText(new string('0', title.Length), grid.Font).Width + 8;
+                        if (i == 0)
+                        {
+                            grid.TopLeftHeaderCell.Value = title.Trim();
+                            grid.RowHeadersDefaultCellStyle.Alignment = align;
+                            grid.RowHeadersWidth = width;
+                            continue;
+                        }
+                        DataGridViewColumn column = grid.Columns[i - 1];
                         column.HeaderText = title.Trim();
                         column.DefaultCellStyle.Alignment = align;
                         column.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        column.Width = TextRenderer.MeasureText(new string('0', title.Length), grid.Font).Width + 8;
+                        column.Width = width;
                     }
-                    grid.Columns[0].DefaultCellStyle.BackColor = SystemColors.Control;
                 });
             }
         }
@@ -91,49 +98,55 @@ namespace AxMSHierarchicalFlexGridLib
 
         public override string Text
         {
-            get
-            {
-                if (row == 0) return grid.Columns[col].HeaderText;
-                return Convert.ToString(grid[col, row - 1].Value);
-            }
-            set
-            {
-                if (row == 0) grid.Columns[col].HeaderText = value;
-                else grid[col, row - 1].Value = value;
-            }
+            get { return Convert.ToString(Cell.Value); }
+            set { Cell.Value = value; }
         }
 
         public Color CellBackColor
         {
-            get { return grid[col, row - 1].Style.BackColor; }
-            set { grid[col, row - 1].Style.BackColor = value; }
+            get { return Cell.Style.BackColor; }
+            set { Cell.Style.BackColor = value; }
         }
 
-        /// <summary>Selects the current row's cells from Col to ColSel.</summary>
+        /// <summary>The cell at Row and Col: the fixed column's cells are the row headers.</summary>
+        private DataGridViewCell Cell
+        {
+            get
+            {
+                if (row == 0) return col == 0 ? grid.TopLeftHeaderCell : grid.Columns[col - 1].HeaderCell;
+                return col == 0 ? (DataGridViewCell)grid.Rows[row - 1].HeaderCell : grid[col - 1, row - 1];
+            }
+        }
+
+        /// <summary>Selects the current row's cells from Col to ColSel, but the fixed one.</summary>
         public int ColSel
         {
             set
             {
                 grid.ClearSelection();
-                for (int c = Math.Min(col, value); c <= Math.Max(col, value) && c < grid.ColumnCount; c++)
-                    grid[c, row - 1].Selected = true;
+                for (int c = Math.Max(1, Math.Min(col, value)); c <= Math.Max(col, value) && c <= grid.ColumnCount; c++)
+                    grid[c - 1, row - 1].Selected = true;
             }
         }
 
         /// <summary>Clears the text of every cell, the header row's too.</summary>
         public void Clear()
         {
+            grid.TopLeftHeaderCell.Value = "";
             foreach (DataGridViewColumn column in grid.Columns)
                 column.HeaderText = "";
             foreach (DataGridViewRow gridRow in grid.Rows)
+            {
+                gridRow.HeaderCell.Value = null;
                 foreach (DataGridViewCell cell in gridRow.Cells)
                     cell.Value = null;
+            }
         }
 
         private void ShowCurrent()
         {
-            if (row >= 1 && row <= grid.RowCount && col >= 0 && col < grid.ColumnCount)
-                ByCode(() => grid.CurrentCell = grid[col, row - 1]);
+            if (row >= 1 && row <= grid.RowCount && col >= 1 && col <= grid.ColumnCount)
+                ByCode(() => grid.MoveTo(col - 1, row - 1));
         }
 
         private void ByCode(Action change)
@@ -147,10 +160,10 @@ namespace AxMSHierarchicalFlexGridLib
         {
             DataGridViewCell cell = grid.CurrentCell;
             // Only the user's moves: the grid has focus and the change is not the program's.
-            if (codeChanges > 0 || !grid.Focused || cell == null || (cell.RowIndex + 1 == row && cell.ColumnIndex == col))
+            if (codeChanges > 0 || !grid.Focused || cell == null || (cell.RowIndex + 1 == row && cell.ColumnIndex + 1 == col))
                 return;
             row = cell.RowIndex + 1;
-            col = cell.ColumnIndex;
+            col = cell.ColumnIndex + 1;
             if (EnterCell != null) EnterCell(this, EventArgs.Empty);
         }
 
@@ -158,6 +171,17 @@ namespace AxMSHierarchicalFlexGridLib
         {
             if (e.RowIndex >= 0 && ClickEvent != null)
                 ClickEvent(this, EventArgs.Empty);
+        }
+
+        /// <summary>The grid: code moves its current cell without scrolling, as the control does.</summary>
+        private class Cells : DataGridView
+        {
+            public void MoveTo(int column, int row)
+            {
+                SetCurrentCellAddressCore(column, row, true, false, false);
+                ClearSelection();
+                this[column, row].Selected = true;
+            }
         }
     }
 }

@@ -67,6 +67,7 @@ namespace prjPharmacyCash.Tests
                 TextBox search = Ui.Get<TextBox>(form, "txtSearch");
                 search.Text = "CI0004";
                 Ui.Call(form, "txtSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(0, ((DataGridView)list.Controls[0]).HorizontalScrollingOffset);   // not scrolled by the code's moves
                 Assert.Equal("CI0004", Cell(list, 1, 1));
                 Assert.Equal("", Cell(list, 2, 1));
                 form.Close();
@@ -81,14 +82,14 @@ namespace prjPharmacyCash.Tests
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 DataGridView rows = (DataGridView)List(form).Controls[0];
                 rows.Focus();
-                rows.CurrentCell = rows[1, 5];                  // the user moves to CI0006
+                rows.CurrentCell = rows[0, 5];                  // the user moves to CI0006
                 AxMSHFlexGrid details = Details(form);
                 Assert.Equal(new[] { "DR001", "PARACETAMOL 500MG TAB", "20", "100.00", "Sale" },
                     new[] { Cell(details, 1, 1), Cell(details, 1, 2), Cell(details, 1, 3), Cell(details, 1, 4), Cell(details, 1, 5) });
                 Assert.Equal("150.00", Cell(details, 2, 4));
                 Assert.StartsWith(DateTime.Today.ToString("MM/dd/yyyy"), Cell(details, 2, 6));
 
-                rows.CurrentCell = rows[1, 6];                  // the blank row after the last invoice
+                rows.CurrentCell = rows[0, 6];                  // the blank row after the last invoice
                 Assert.Equal("", Cell(details, 1, 1));
                 Assert.Equal("Code", Cell(details, 0, 1));
                 form.Close();
