@@ -116,7 +116,9 @@ namespace prjPharmacyCash
 
 		private void menuAccountability_Click(object sender, System.EventArgs e)
 		{
-			new frmDailyAccountability().ShowDialog();
+			frmDailyAccountability frmAccountability = new frmDailyAccountability();
+			frmAccountability.ShowDialog();
+			frmAccountability.Dispose();
 		}
 
 		private void menuReturnEntry_Click(object sender, System.EventArgs e)
@@ -124,6 +126,7 @@ namespace prjPharmacyCash
 			frmReturnEntry frmEntry = new frmReturnEntry();
 			frmEntry.TransReportDate = clsCashInfo.ReportDate;
 			frmEntry.ShowDialog();
+			frmEntry.Dispose();
 		}
 
 		/// <summary>
@@ -144,6 +147,7 @@ namespace prjPharmacyCash
 			{
 				frmCardTransactionReport frmDates = new frmCardTransactionReport();
 				frmDates.ShowDialog();
+				frmDates.Dispose();
 				if (frmDates.ReportDateFrom == "")
 				{
 					return;
@@ -152,6 +156,7 @@ namespace prjPharmacyCash
 				frmReport.ReportDateTo = frmDates.ReportDateTo;
 			}
 			frmReport.ShowDialog();
+			frmReport.Dispose();
 		}
 
 		private void menuExit_Click(object sender, System.EventArgs e)

@@ -50,7 +50,7 @@ namespace prjPharmacyCash.Tests
                 ui.On<frmMain>(f => ClickReport(f, "Daily Transaction Summary per User"))
                   .On<frmReportViewer>(f => { shown = ui.Report(f); f.Close(); })
                   .On<frmMain>(f => f.Close());
-                new frmMain().ShowDialog();
+                Application.Run(new frmMain());
             });
             Assert.Equal("Report: ReportDailyTransactionSummaryPerUser.rpt\n" +
                 "Title: Sample General Hospital\n" +
@@ -79,11 +79,40 @@ namespace prjPharmacyCash.Tests
                   })
                   .On<frmReportViewer>(f => { viewers++; shown = ui.Report(f); f.Close(); })
                   .On<frmMain>(f => f.Close());
-                new frmMain().ShowDialog();
+                Application.Run(new frmMain());
             });
             Assert.Equal(1, viewers);
             Assert.Contains("Report: ReportCard.rpt\n", shown);
             Assert.Contains("@ReportDateFrom = 11/02/2026\n@ReportDateTo = 11/28/2026\n", shown);
+        }
+
+        [Fact]
+        public void ScreenFromTheMenuIsDisposedOnceClosed()
+        {
+            Db.LogIn("C001", "cash01");
+            frmReturnEntry entry = null;
+            Ui.Run(ui =>
+            {
+                ui.On<frmMain>(f => Ui.Get<MenuItem>(f, "menuReturnEntry").PerformClick())
+                  .On<frmReturnEntry>(f =>
+                  {
+                      entry = f;
+                      ui.WaitUntil(() => !Ui.Get<bool>(f, "blnFirstLoad"));
+                      Ui.Get<Button>(f, "cmdReprint").PerformClick();
+                  })
+                  .On<frmReportViewer>(f => { ui.Report(f); f.Close(); })
+                  .On<frmReturnEntry>(f => f.Close())
+                  .On<frmMain>(f => f.Close());
+                Application.Run(new frmMain());
+                Assert.True(ui.Done);
+            });
+            // A closed screen left undisposed is finalized with the dialogs it owned, in any order.
+            Assert.True(entry.IsDisposed);
+            for (int i = 0; i < 2; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
         }
 
         [Fact]
