@@ -72,7 +72,7 @@ namespace prjPharmacyCash
 
         public static string GetLastReportDate()
         {
-            SqlConnection SQLConnection;
+            SqlConnection SQLConnection = null;
             SqlCommand SQLCommand;
             SqlDataReader myReader;
             string SqlQuery;
@@ -109,11 +109,16 @@ namespace prjPharmacyCash
                 MessageBox.Show(err.Message, "General Error");
                 return strReportDate;
             }
+            finally
+            {
+                if (SQLConnection != null)
+                    SQLConnection.Close();
+            }
         }
 
         public static bool GetHospitalInfo()
         {
-            SqlConnection SQLConnection;
+            SqlConnection SQLConnection = null;
             SqlCommand SQLCommand;
             SqlDataReader myReader;
             string SqlQuery;
@@ -151,11 +156,16 @@ namespace prjPharmacyCash
                 MessageBox.Show(err.Message, "General Error");
                 return false;
             }
+            finally
+            {
+                if (SQLConnection != null)
+                    SQLConnection.Close();
+            }
         }
 
         public static string GetServerDate(bool blnPrev)
         {
-            SqlConnection SQLConnection;
+            SqlConnection SQLConnection = null;
             SqlCommand SQLCommand;
             SqlDataReader myReader;
             string SqlQuery;
@@ -199,11 +209,16 @@ namespace prjPharmacyCash
                 MessageBox.Show(err.Message, "General Error");
                 return strReportDate;
             }
+            finally
+            {
+                if (SQLConnection != null)
+                    SQLConnection.Close();
+            }
         }
 
         public static string GetActualServerDateTime()
         {
-            SqlConnection SQLConnection;
+            SqlConnection SQLConnection = null;
             SqlCommand SQLCommand;
             SqlDataReader myReader;
             string SqlQuery;
@@ -238,6 +253,11 @@ namespace prjPharmacyCash
             {
                 MessageBox.Show(err.Message, "General Error");
                 return strReportDate;
+            }
+            finally
+            {
+                if (SQLConnection != null)
+                    SQLConnection.Close();
             }
         }
 

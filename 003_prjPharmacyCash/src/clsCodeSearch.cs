@@ -110,7 +110,7 @@ namespace prjPharmacyCash
 
         public static bool CodeSearch(SearchType coSearch, string strSearch)
         {
-            SqlConnection SQLConnection;
+            SqlConnection SQLConnection = null;
             SqlCommand SQLCommand;
             SqlDataReader myReader;
             string SqlQuery;
@@ -154,6 +154,7 @@ namespace prjPharmacyCash
                     FormCodeSearch.ShowDialog();
                     Code = FormCodeSearch.Code;
                     CodeDesc = FormCodeSearch.CodeDesc;
+                    FormCodeSearch.Dispose();
 
                     blnReturn = true;
                 }
@@ -171,6 +172,11 @@ namespace prjPharmacyCash
             catch (Exception err)
             {
                 MessageBox.Show(err.Message, "General Error");
+            }
+            finally
+            {
+                if (SQLConnection != null)
+                    SQLConnection.Close();
             }
 
             return blnReturn;

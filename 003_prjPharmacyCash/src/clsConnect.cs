@@ -124,12 +124,12 @@ namespace prjPharmacyCash
                 ServerDataBase = strDatabase;
                 ServerPassword = strServerPassword;
 
+                IDBConn.Close();
                 return true;
             }
-            catch
+            catch (Exception err)
             {
-                MessageBox.Show("To run this sample you must have SQL Server."
-                    + MessageBoxIcon.Exclamation + "SQL Server not found");
+                MessageBox.Show(err.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
         }
@@ -172,13 +172,15 @@ namespace prjPharmacyCash
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message
-                    + MessageBoxIcon.Exclamation + "SQL Server not found");
+                MessageBox.Show(err.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             finally
             {
-                myRecordSet.Close();
+                if (myRecordSet.State == 1)
+                    myRecordSet.Close();
+                if (IDBConn.State == 1)
+                    IDBConn.Close();
             }
         }
 
@@ -225,13 +227,15 @@ namespace prjPharmacyCash
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message
-                    + MessageBoxIcon.Exclamation + "SQL Server not found");
+                MessageBox.Show(err.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             finally
             {
-                myRecordSet.Close();
+                if (myRecordSet.State == 1)
+                    myRecordSet.Close();
+                if (IDBConn.State == 1)
+                    IDBConn.Close();
             }
         }
 
@@ -265,13 +269,15 @@ namespace prjPharmacyCash
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.Message
-                    + MessageBoxIcon.Exclamation + "SQL Server not found");
+                MessageBox.Show(err.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             finally
             {
-                myRecordSet.Close();
+                if (myRecordSet.State == 1)
+                    myRecordSet.Close();
+                if (IDBConn.State == 1)
+                    IDBConn.Close();
             }
         }
 

@@ -73,6 +73,7 @@ namespace prjPharmacyCash
             // cmdCancel
             // 
             cmdCancel.BackColor = System.Drawing.SystemColors.Control;
+            cmdCancel.CausesValidation = false;
             cmdCancel.Location = new System.Drawing.Point(192, 80);
             cmdCancel.Name = "cmdCancel";
             cmdCancel.Size = new System.Drawing.Size(56, 24);

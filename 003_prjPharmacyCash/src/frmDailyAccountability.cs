@@ -223,6 +223,7 @@ namespace prjPharmacyCash
 			// cmdClose
 			// 
 			this.cmdClose.BackColor = System.Drawing.SystemColors.Control;
+			this.cmdClose.CausesValidation = false;
 			this.cmdClose.Location = new System.Drawing.Point(504, 474);
 			this.cmdClose.Name = "cmdClose";
 			this.cmdClose.Size = new System.Drawing.Size(69, 23);
@@ -1434,9 +1435,8 @@ namespace prjPharmacyCash
 
 		/// <summary>
 		/// Shared TextChanged handler for all thirteen amount labels. Every time one amount
-		/// changes, all thirteen are re-summed. Both the cash total and net collections are then
-		/// set to that sum, so any PCRV already entered is dropped from net collections until the
-		/// PCRV text changes again.
+		/// changes, all thirteen are re-summed into the cash total, and net collections is
+		/// recomputed from the PCRV and that total.
 		/// </summary>
 		private void WhenAmountChange(object sender, System.EventArgs e)
 		{
@@ -1458,7 +1458,7 @@ namespace prjPharmacyCash
 				dblTotal = dblTotal + Convert.ToDouble(lblAmount12.Text);
 				dblTotal = dblTotal + Convert.ToDouble(lblAmount13.Text);
 				lblTotalCash.Text = dblTotal.ToString("###,###,##0.00");
-				lblNetCollections.Text = dblTotal.ToString("###,###,##0.00");
+				txtPCRV_TextChanged(sender, e);
 			}
 			catch
 			{
@@ -1478,7 +1478,7 @@ namespace prjPharmacyCash
 		/// Loads the count for the chosen date and cashier. An existing record is shown, and a
 		/// posted one ("P") stays read-only with only Print enabled. Without a record, receipts
 		/// must exist before a blank count can start. Save, Post and Print are enabled before the
-		/// lookups, so they stay enabled even when both lookups fail.
+		/// lookups, and disabled again when both lookups fail.
 		/// </summary>
 		private void cmdOK_Click(object sender, System.EventArgs e)
 		{
@@ -1533,6 +1533,9 @@ namespace prjPharmacyCash
 				}
 				else
 				{
+					cmdSave.Enabled = false;
+					cmdPost.Enabled = false;
+					cmdPrint.Enabled = false;
 					txtEmployeeCode.Focus();
 				}
 			}
@@ -1540,10 +1543,10 @@ namespace prjPharmacyCash
 
 		private void frmDailyAccountability_Activated(object sender, System.EventArgs e)
 		{
-			// blnFirstLoad is never cleared, so every re-activation moves focus back to the
-			// cashier code.
+			// Only the first activation moves focus to the cashier code.
 			if (blnFirstLoad)
 			{
+				blnFirstLoad = false;
 				txtEmployeeCode.Focus();
 			}
 		}
@@ -1733,14 +1736,15 @@ namespace prjPharmacyCash
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message + MessageBoxIcon.Exclamation + "SQL Server not found");
+				MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return false;
 			}
 			finally
 			{
-				// Close runs even when the open failed, and it can throw if the recordset never
-				// opened.
-				rstRecords.Close();
+				if (rstRecords.State == 1)
+					rstRecords.Close();
+				if (cnnDB.State == 1)
+					cnnDB.Close();
 			}
 		}
 
@@ -1761,9 +1765,8 @@ namespace prjPharmacyCash
 
 			cmdSummaryAccountability.CommandType = CommandType.StoredProcedure;
 			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ControlNum",SqlDbType.Int)).Value = ControlNum;
-			// The report date arrives as an MM/dd/yyyy string and is parsed back with the current
-			// culture, so the round trip depends on that culture's date order.
-			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ReportDate",SqlDbType.DateTime)).Value = Convert.ToDateTime(ReportDate);
+			// The report date arrives as an MM/dd/yyyy string and is parsed back with that format.
+			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ReportDate",SqlDbType.DateTime)).Value = DateTime.ParseExact(ReportDate, "MM/dd/yyyy", null);
 			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@UserID",SqlDbType.VarChar)).Value = UserID;
 			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Cash1",SqlDbType.Float)).Value = Convert.ToDouble(txtQty1.Text);
 			cmdSummaryAccountability.Parameters.Add(new System.Data.SqlClient.SqlParameter("@Cash2",SqlDbType.Float)).Value = Convert.ToDouble(txtQty2.Text);
@@ -1962,12 +1965,15 @@ namespace prjPharmacyCash
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message + MessageBoxIcon.Exclamation + "SQL Server not found");
+				MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return false;
 			}
 			finally
 			{
-				rstRecords.Close();
+				if (rstRecords.State == 1)
+					rstRecords.Close();
+				if (cnnDB.State == 1)
+					cnnDB.Close();
 			}
 		}
 
@@ -2008,6 +2014,7 @@ namespace prjPharmacyCash
 			rpt.VerifiedBy = "";
 			rpt.Shift = Shift;
 			rpt.ShowDialog();
+			rpt.Dispose();
 		}
 
 		private void txtEmployeeCode_TextChanged(object sender, System.EventArgs e)

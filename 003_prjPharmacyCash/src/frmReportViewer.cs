@@ -50,6 +50,11 @@ namespace prjPharmacyCash
                 {
                     components.Dispose();
                 }
+                if (crViewer.ReportSource != null)
+                {
+                    ((ReportDocument)crViewer.ReportSource).Close();
+                    ((ReportDocument)crViewer.ReportSource).Dispose();
+                }
             }
             base.Dispose(disposing);
         }
@@ -559,9 +564,7 @@ namespace prjPharmacyCash
             }
             catch (Exception ex)
             {
-                // Only ex.Source is shown, not ex.Message, so the dialog tells the user where the
-                // error came from but not what it was.
-                MessageBox.Show(ex.Source, "General Error");
+                MessageBox.Show(ex.Message, "General Error");
             }
         }
 

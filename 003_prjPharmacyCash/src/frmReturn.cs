@@ -209,7 +209,7 @@ namespace prjPharmacyCash
 				double dblAmount = Convert.ToDouble(myReader["Amount"]) * (-1);
 				myReader.Close();
 
-				string strDateTime = DateTime.Now.ToString();
+				string strDateTime = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss");
 				double dblFreeQty = 0.0;
 				string strEncodedBy = clsConnect.EmployeeCode;
 				string strBlank = "";

@@ -470,9 +470,15 @@ namespace prjPharmacyCash
 			}
 			catch (Exception exc)
 			{
-				MessageBox.Show(exc.Message + System.Convert.ToString(MessageBoxIcon.Exclamation) + "SQL Server not found");
+				MessageBox.Show(exc.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			finally { rstDrug.Close(); }
+			finally
+			{
+				if (rstDrug.State == 1)
+					rstDrug.Close();
+				if (cnDrug.State == 1)
+					cnDrug.Close();
+			}
 		}
 
 		private void LoadReturnDetails(string strRefnum)
@@ -538,9 +544,15 @@ namespace prjPharmacyCash
 			}
 			catch (Exception exc)
 			{
-				MessageBox.Show(exc.Message + System.Convert.ToString(MessageBoxIcon.Exclamation) + "SQL Server not found");
+				MessageBox.Show(exc.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			finally { rstDrug.Close(); }
+			finally
+			{
+				if (rstDrug.State == 1)
+					rstDrug.Close();
+				if (cnDrug.State == 1)
+					cnDrug.Close();
+			}
 		}
 
 		public string TransReportDate
@@ -602,7 +614,7 @@ namespace prjPharmacyCash
 			if (blnFirstLoad) 
 			{
 				blnFirstLoad = false;
-				LoadReturnHeader(dtPicker.Value.ToShortDateString());
+				LoadReturnHeader(dtPicker.Value.ToString("MM/dd/yyyy"));
 				InitializedGrid();
 				// The first row is shown straight away so the details grid and buttons match the
 				// selection on opening.
@@ -613,10 +625,11 @@ namespace prjPharmacyCash
 
 		private void dtPicker_ValueChanged(object sender, System.EventArgs e)
 		{
-			// Changing the date clears any previous selection and the details grid keeps the old
-			// invoice until another row is entered.
-			LoadReturnHeader(dtPicker.Value.ToShortDateString());
+			// Changing the date clears any previous selection; the details and buttons follow the
+			// first invoice of the new date.
+			LoadReturnHeader(dtPicker.Value.ToString("MM/dd/yyyy"));
 			InitializedGrid();
+			grdDrugList_ClickEvent(sender, e);
 		}
 
 		private void grdDrugList_ClickEvent(object sender, System.EventArgs e)
@@ -706,7 +719,7 @@ namespace prjPharmacyCash
 					    CancelTransDetails(strRefnum);
 					    // The list is reloaded and the click handler reruns on the same row, so the
 					    // row, the buttons and the details reflect the invoice's new status.
-					    LoadReturnHeader(dtPicker.Value.ToShortDateString());
+					    LoadReturnHeader(dtPicker.Value.ToString("MM/dd/yyyy"));
 					    InitializedGrid();
 					    grdDrugList.Row = intRow;
 					    grdDrugList_ClickEvent(sender, e);
@@ -771,7 +784,7 @@ namespace prjPharmacyCash
 					
 					// The timestamp is taken once before the loop, so every reversing entry of one
 					// cancellation carries the same date and time.
-					strDateTime = DateTime.Now.ToString();
+					strDateTime = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss");
 					rstDrug.MoveFirst();
 
 					while(!rstDrug.EOF)
@@ -811,9 +824,15 @@ namespace prjPharmacyCash
 			}
 			catch (Exception exc)
 			{
-				MessageBox.Show(exc.Message + System.Convert.ToString(MessageBoxIcon.Exclamation) + "SQL Server not found");
+				MessageBox.Show(exc.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			finally { rstDrug.Close(); }
+			finally
+			{
+				if (rstDrug.State == 1)
+					rstDrug.Close();
+				if (cnDrug.State == 1)
+					cnDrug.Close();
+			}
 		}
 
 		private void cmdReturn_Click(object sender, System.EventArgs e)
@@ -948,6 +967,7 @@ namespace prjPharmacyCash
 				frmReport.ChargeSlip = strRefnum;
 				frmReport.Status = "/Reprint";
 				frmReport.ShowDialog();
+				frmReport.Dispose();
 			}
 
 		}
@@ -979,7 +999,7 @@ namespace prjPharmacyCash
             if (e.KeyCode == System.Windows.Forms.Keys.Enter)
 			{
 				// Pressing Enter reruns the header load with the current search text and date.
-				LoadReturnHeader(dtPicker.Value.ToShortDateString());
+				LoadReturnHeader(dtPicker.Value.ToString("MM/dd/yyyy"));
 				grdDrugList_ClickEvent(sender, e);
 			}
 		}
@@ -1010,6 +1030,7 @@ namespace prjPharmacyCash
 				    frmReport.Status = "/Returned";
                 }
 				frmReport.ShowDialog();
+				frmReport.Dispose();
 			}
 		}
 	}

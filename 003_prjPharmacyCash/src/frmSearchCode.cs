@@ -306,10 +306,10 @@ namespace  prjPharmacyCash
 	
 			SqlDataAdapter1.Fill(myds, "SearchCode");
 
-			dgSearch.DataSource = myds;
-			dgSearch.DataMember = "SearchCode";
+			dgSearch.SetDataBinding(myds, "SearchCode");
 
 			SqlDataAdapter1.Dispose();
+			rstADODB.Close();
 			cnnADODB.Close();  
 		}
 
@@ -372,6 +372,8 @@ namespace  prjPharmacyCash
 		{
 			int intRowNumber = 0;
 
+			if (BindingContext[dgSearch.DataSource, dgSearch.DataMember].Count == 0)
+				return;
 			intRowNumber   = dgSearch.CurrentCell.RowNumber;
 			Code     = dgSearch[intRowNumber,0].ToString();
 			CodeDesc = dgSearch[intRowNumber,1].ToString();				
@@ -400,7 +402,7 @@ namespace  prjPharmacyCash
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show(this,ex.Message + ex.StackTrace+ MessageBoxIcon.Exclamation, "Application Error");
+				MessageBox.Show(this,ex.Message + ex.StackTrace, "Application Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 

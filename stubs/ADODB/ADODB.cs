@@ -164,6 +164,12 @@ namespace ADODB
             open = true;
         }
 
+        /// <summary>1 while open, as adStateOpen.</summary>
+        public int State
+        {
+            get { return open ? 1 : 0; }
+        }
+
         public bool EOF
         {
             get { return position >= rows.Count; }

@@ -101,7 +101,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public readonly List<Table> Tables = new List<Table>();
     }
 
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
         public string FileName = "";
         public readonly DataDefinition DataDefinition = new DataDefinition();
@@ -111,6 +111,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Load(string filename)
         {
             FileName = filename;
+        }
+
+        /// <summary>Unloads the report file.</summary>
+        public void Close()
+        {
+            FileName = "";
         }
 
         /// <summary>The text the viewer shows and prints.</summary>

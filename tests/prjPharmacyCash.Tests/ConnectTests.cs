@@ -20,9 +20,32 @@ namespace prjPharmacyCash.Tests
             {
                 Assert.False(clsConnect.isConnected("127.0.0.1", "pharmacy", "wrong", "pharmacy"));
                 Assert.Single(ui.Messages);
-                Assert.Contains("SQL Server not found", ui.Messages[0]);
+                Assert.StartsWith("Login failed for user 'pharmacy'.", ui.Messages[0]);
             });
             Db.Connect();
+        }
+
+        [Fact]
+        public void LookUpsRefusedByTheServerReturnFalse()
+        {
+            Db.Connect();
+            string settings = clsConnect.glbConnectionString;
+            clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    Assert.False(clsConnect.isValidUser("C001", "cash01", "PC", true));
+                    Assert.False(clsConnect.isValidUserKeyCode("1111", "PC"));
+                    Assert.False(clsConnect.isValidKeyCode("C002", "2222"));
+                    Assert.Equal(3, ui.Messages.Count);
+                    Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
+                });
+            }
+            finally
+            {
+                clsConnect.glbConnectionString = settings;
+            }
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +39,7 @@ namespace prjPharmacyCash.Tests
                 Assert.Equal(new[] { "Invalid quantity." }, ui.Messages);
                 Assert.Equal("0.00", Label(form, "lblAmount8"));
                 Assert.Equal("3,000.00", Label(form, "lblTotalCash"));
+                Assert.Equal("3,180.00", Label(form, "lblNetCollections"));  // the PCRV stays in
                 form.Dispose();
             });
         }
@@ -104,8 +107,52 @@ namespace prjPharmacyCash.Tests
                 Button(form, "cmdOK").PerformClick();
                 Assert.False(Ui.Get<GroupBox>(form, "grpDetails").Enabled);
                 Assert.True(Box(form, "txtEmployeeCode").Focused);
+                Assert.False(Button(form, "cmdSave").Enabled);
+                Assert.False(Button(form, "cmdPost").Enabled);
+                Assert.False(Button(form, "cmdPrint").Enabled);
                 form.Dispose();
             });
+        }
+
+        [Fact]
+        public void LookUpsRefusedByTheServerAreShown()
+        {
+            Ui.Run(ui =>
+            {
+                frmDailyAccountability form = Open(ui);
+                Cashier(form, "C003");
+                string settings = clsConnect.glbConnectionString;
+                clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
+                ui.Messages.Clear();
+                try
+                {
+                    Button(form, "cmdOK").PerformClick();
+                }
+                finally
+                {
+                    clsConnect.glbConnectionString = settings;
+                }
+                Assert.Equal(2, ui.Messages.Count);
+                Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
+                Assert.False(Button(form, "cmdSave").Enabled);
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CountIsSavedUnderItsDateWhereDaysComeFirst()
+        {
+            Ui.Run(ui =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                frmDailyAccountability form = Open(ui);
+                Cashier(form, "C001");
+                Button(form, "cmdOK").PerformClick();
+                Button(form, "cmdSave").PerformClick();
+                Assert.Equal(new[] { "Data successfully saved!" }, ui.Messages);
+                form.Dispose();
+            });
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar("select max(ReportDate) from tbSummaryAccountability where UserID = 'C001'")));
         }
 
         [Fact]

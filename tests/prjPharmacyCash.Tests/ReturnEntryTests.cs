@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using AxMSHierarchicalFlexGridLib;
 using Xunit;
@@ -70,6 +72,19 @@ namespace prjPharmacyCash.Tests
                 Assert.Equal(0, ((DataGridView)list.Controls[0]).HorizontalScrollingOffset);   // not scrolled by the code's moves
                 Assert.Equal("CI0004", Cell(list, 1, 1));
                 Assert.Equal("", Cell(list, 2, 1));
+
+                string settings = clsConnect.glbConnectionString;
+                clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
+                try
+                {
+                    Ui.Call(form, "txtSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
+                }
+                finally
+                {
+                    clsConnect.glbConnectionString = settings;
+                }
+                Assert.NotEmpty(ui.Messages);
+                Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
                 form.Close();
             });
         }
@@ -92,6 +107,11 @@ namespace prjPharmacyCash.Tests
                 rows.CurrentCell = rows[0, 6];                  // the blank row after the last invoice
                 Assert.Equal("", Cell(details, 1, 1));
                 Assert.Equal("Code", Cell(details, 0, 1));
+
+                rows.CurrentCell = rows[0, 3];                  // CI0004, cancelled
+                Ui.Get<DateTimePicker>(form, "dtPicker").Value = DateTime.Today.AddDays(-1);
+                Assert.Equal("DR003", Cell(details, 1, 1));     // CI1001, the first of that date
+                Assert.True(Button(form, "cmdCancel").Enabled);
                 form.Close();
             });
         }
@@ -101,6 +121,7 @@ namespace prjPharmacyCash.Tests
         {
             Ui.Run(ui =>
             {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");   // days first
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 Click(form, 1);                                 // CI0001
                 Assert.True(Button(form, "cmdCancel").Enabled);
@@ -115,6 +136,8 @@ namespace prjPharmacyCash.Tests
             Assert.Equal("Cancelled", Db.Scalar("select Status from tbCashInvoice where RefNum = 'CI0001'"));
             Assert.Equal("DR001 -10 -50 PHARMACY C001|DR002 -4 -50 PHARMACY C001", Db.Scalar(
                 "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID || ' ' || EncodedBy, '|' order by StockCardID) from tbStockCard where RefNum = 'CI0001'"));
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from tbStockCard where RefNum = 'CI0001' and TransDate like @p0",
+                DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + " %")));
         }
 
         [Fact]
@@ -138,6 +161,7 @@ namespace prjPharmacyCash.Tests
         {
             Ui.Run(ui =>
             {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");   // days first
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 Click(form, 2);                                 // CI0002: DR003, 5 sold
                 ui.On<frmReturn>(f =>
@@ -164,20 +188,28 @@ namespace prjPharmacyCash.Tests
                 Assert.True(Button(form, "cmdPrintReturne").Enabled);
                 form.Close();
             });
-            Assert.Equal("DR003 -2 -6 PHARMACY", Db.Scalar(
-                "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID, '|') from tbStockCard where RefNum = 'CI0002'"));
+            Assert.Equal("DR003 -2 -6 PHARMACY " + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), Db.Scalar(
+                "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID || ' ' || left(TransDate, 10), '|') from tbStockCard where RefNum = 'CI0002'"));
         }
 
         [Fact]
         public void ReprintStoresTheSlipAndOpensTheReceipt()
         {
             string shown = null;
+            bool released = false;
             Ui.Run(ui =>
             {
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 Click(form, 5);                                 // CI0005: one sale line, one return
-                ui.On<frmReportViewer>(f => { shown = ui.Report(f); f.Close(); });
+                ui.On<frmReportViewer>(f =>
+                {
+                    shown = ui.Report(f);
+                    ((CrystalDecisions.CrystalReports.Engine.ReportDocument)Ui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "crViewer").ReportSource)
+                        .Disposed += delegate { released = true; };
+                    f.Close();
+                });
                 Button(form, "cmdReprint").PerformClick();
+                Assert.True(released);                          // the report is released once its viewer closes
                 form.Close();
             });
             Assert.Contains("Report: ReportORPrint.rpt\n", shown);

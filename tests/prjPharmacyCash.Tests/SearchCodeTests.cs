@@ -49,6 +49,18 @@ namespace prjPharmacyCash.Tests
                 typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
                 Assert.Equal("C001 ANA CRUZ", Listed(form));
+
+                search.Text = "NOBODY";
+                Ui.Call(form, "WhenKeyDown", search, new KeyEventArgs(Keys.Enter));
+                Assert.Equal("", Listed(form));
+                Ui.Call(form, "WhenKeyDown", search, new KeyEventArgs(Keys.F3));   // nothing to select
+                Assert.True(form.Visible);
+
+                search.Text = "REYES";
+                Ui.Call(form, "WhenKeyDown", search, new KeyEventArgs(Keys.Enter));
+                Ui.Call(form, "WhenKeyDown", search, new KeyEventArgs(Keys.F3));
+                Assert.Equal("C002", form.Code);                 // selected from the latest search
+                Assert.Equal("BEN REYES", form.CodeDesc);
                 form.Dispose();
             });
         }
