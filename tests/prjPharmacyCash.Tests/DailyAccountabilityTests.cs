@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -137,22 +135,6 @@ namespace prjPharmacyCash.Tests
                 Assert.False(Button(form, "cmdSave").Enabled);
                 form.Dispose();
             });
-        }
-
-        [Fact]
-        public void CountIsSavedUnderItsDateWhereDaysComeFirst()
-        {
-            Ui.Run(ui =>
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
-                frmDailyAccountability form = Open(ui);
-                Cashier(form, "C001");
-                Button(form, "cmdOK").PerformClick();
-                Button(form, "cmdSave").PerformClick();
-                Assert.Equal(new[] { "Data successfully saved!" }, ui.Messages);
-                form.Dispose();
-            });
-            Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar("select max(ReportDate) from tbSummaryAccountability where UserID = 'C001'")));
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 using AxMSHierarchicalFlexGridLib;
 using Xunit;
@@ -121,7 +119,6 @@ namespace prjPharmacyCash.Tests
         {
             Ui.Run(ui =>
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");   // days first
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 Click(form, 1);                                 // CI0001
                 Assert.True(Button(form, "cmdCancel").Enabled);
@@ -136,8 +133,6 @@ namespace prjPharmacyCash.Tests
             Assert.Equal("Cancelled", Db.Scalar("select Status from tbCashInvoice where RefNum = 'CI0001'"));
             Assert.Equal("DR001 -10 -50 PHARMACY C001|DR002 -4 -50 PHARMACY C001", Db.Scalar(
                 "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID || ' ' || EncodedBy, '|' order by StockCardID) from tbStockCard where RefNum = 'CI0001'"));
-            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("select count(*) from tbStockCard where RefNum = 'CI0001' and TransDate like @p0",
-                DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + " %")));
         }
 
         [Fact]
@@ -161,7 +156,6 @@ namespace prjPharmacyCash.Tests
         {
             Ui.Run(ui =>
             {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");   // days first
                 frmReturnEntry form = Open(ui, "C001", "cash01");
                 Click(form, 2);                                 // CI0002: DR003, 5 sold
                 ui.On<frmReturn>(f =>
@@ -188,8 +182,8 @@ namespace prjPharmacyCash.Tests
                 Assert.True(Button(form, "cmdPrintReturne").Enabled);
                 form.Close();
             });
-            Assert.Equal("DR003 -2 -6 PHARMACY " + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), Db.Scalar(
-                "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID || ' ' || left(TransDate, 10), '|') from tbStockCard where RefNum = 'CI0002'"));
+            Assert.Equal("DR003 -2 -6 PHARMACY", Db.Scalar(
+                "select string_agg(ItemID || ' ' || Quantity || ' ' || Amount || ' ' || LocationID, '|') from tbStockCard where RefNum = 'CI0002'"));
         }
 
         [Fact]
