@@ -29,23 +29,14 @@ namespace prjPharmacyCash.Tests
         public void LookUpsRefusedByTheServerReturnFalse()
         {
             Db.Connect();
-            string settings = clsConnect.glbConnectionString;
-            clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
-            try
+            Db.Refused(() => Ui.Run(ui =>
             {
-                Ui.Run(ui =>
-                {
-                    Assert.False(clsConnect.isValidUser("C001", "cash01", "PC", true));
-                    Assert.False(clsConnect.isValidUserKeyCode("1111", "PC"));
-                    Assert.False(clsConnect.isValidKeyCode("C002", "2222"));
-                    Assert.Equal(3, ui.Messages.Count);
-                    Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
-                });
-            }
-            finally
-            {
-                clsConnect.glbConnectionString = settings;
-            }
+                Assert.False(clsConnect.isValidUser("C001", "cash01", "PC", true));
+                Assert.False(clsConnect.isValidUserKeyCode("1111", "PC"));
+                Assert.False(clsConnect.isValidKeyCode("C002", "2222"));
+                Assert.Equal(3, ui.Messages.Count);
+                Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
+            }));
         }
 
         [Fact]

@@ -119,17 +119,8 @@ namespace prjPharmacyCash.Tests
             {
                 frmDailyAccountability form = Open(ui);
                 Cashier(form, "C003");
-                string settings = clsConnect.glbConnectionString;
-                clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
                 ui.Messages.Clear();
-                try
-                {
-                    Button(form, "cmdOK").PerformClick();
-                }
-                finally
-                {
-                    clsConnect.glbConnectionString = settings;
-                }
+                Db.Refused(() => Button(form, "cmdOK").PerformClick());
                 Assert.Equal(2, ui.Messages.Count);
                 Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
                 Assert.False(Button(form, "cmdSave").Enabled);

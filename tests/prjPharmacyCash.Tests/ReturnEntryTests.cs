@@ -71,16 +71,7 @@ namespace prjPharmacyCash.Tests
                 Assert.Equal("CI0004", Cell(list, 1, 1));
                 Assert.Equal("", Cell(list, 2, 1));
 
-                string settings = clsConnect.glbConnectionString;
-                clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
-                try
-                {
-                    Ui.Call(form, "txtSearch_KeyDown", search, new KeyEventArgs(Keys.Enter));
-                }
-                finally
-                {
-                    clsConnect.glbConnectionString = settings;
-                }
+                Db.Refused(() => Ui.Call(form, "txtSearch_KeyDown", search, new KeyEventArgs(Keys.Enter)));
                 Assert.NotEmpty(ui.Messages);
                 Assert.All(ui.Messages, m => Assert.StartsWith("Login failed for user 'pharmacy'.", m));
                 form.Close();

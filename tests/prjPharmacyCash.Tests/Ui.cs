@@ -144,6 +144,15 @@ namespace prjPharmacyCash.Tests
             clsCashInfo.ReportDate = clsCashInfo.GetLastReportDate();
         }
 
+        /// <summary>Runs act while the server refuses the program's ADO log-in, then restores it.</summary>
+        public static void Refused(Action act)
+        {
+            string settings = clsConnect.glbConnectionString;
+            clsConnect.glbConnectionString = settings.Replace("pwd=pharmacy", "pwd=wrong");
+            try { act(); }
+            finally { clsConnect.glbConnectionString = settings; }
+        }
+
         public static object Scalar(string sql, params object[] values)
         {
             using (SqlConnection connection = new SqlConnection(clsConnect.SQLConnection))
